@@ -1,0 +1,91 @@
+using System;
+
+namespace DBCoreWinWrapper
+{
+    public sealed partial class FilterHandle : System.IDisposable
+    {
+        /// <summary>
+        /// Points to a native record whose first field holds the filter object pointer.
+        /// </summary>
+        private unsafe std.Record09* pPtr;
+
+        public unsafe dbcore.DBFilter* op_MemberSelection()
+        {
+            // Valid only while this handle is alive; the caller must not keep the raw pointer past
+            // Dispose.
+            dbcore.DBFilter* result = *(dbcore.DBFilter**)pPtr;
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        public unsafe void reset()
+        {
+            NativeBridge.ResetFilter(pPtr);
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Explicit disposal destroys the native record; finalization takes the separate finalize
+        /// path.
+        /// </summary>
+        protected void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                DestroyNative();
+            }
+            else
+            {
+                FinalizeNative();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        public unsafe std.Record09* GetPointer() => pPtr;
+    }
+
+    public class DBFilterWrapper : DBBaseEntity, IDisposable
+    {
+        internal readonly FilterHandle _dbFilter;
+
+        private void ReleaseFilter()
+        {
+            _dbFilter.reset();
+        }
+
+        /// <summary>
+        /// Fixed for this type, so no native call is needed, unlike the favourite alias.
+        /// </summary>
+        public override DBEntityType EntityType => DBEntityType.Filter;
+
+        /// <summary>
+        /// Clears the native reference first, then frees the handle; the finally block makes sure
+        /// the handle is disposed even if the reset throws.
+        /// </summary>
+        protected virtual void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    _dbFilter.reset();
+                }
+                finally
+                {
+                    _dbFilter.Dispose();
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}

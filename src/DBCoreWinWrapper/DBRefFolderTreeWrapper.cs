@@ -1,0 +1,81 @@
+using System;
+
+namespace DBCoreWinWrapper
+{
+    public sealed partial class RefFolderTreeHandle : IDisposable
+    {
+        /// <summary>
+        /// Points to a native record whose first field holds the folder tree object pointer.
+        /// </summary>
+        private unsafe std.Record21* pPtr;
+
+        public unsafe dbcore.DBRefFolderTree* op_MemberSelection()
+        {
+            // Valid only while this handle has not been disposed.
+            dbcore.DBRefFolderTree* result = *(dbcore.DBRefFolderTree**)pPtr;
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        public unsafe void reset()
+        {
+            NativeBridge.ResetRefFolderTree(pPtr);
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Explicit disposal destroys the native record; the finalizer path finalizes it instead.
+        /// </summary>
+        protected void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                DestroyNative();
+            }
+            else
+            {
+                FinalizeNative();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+
+    public class DBRefFolderTreeWrapper : IDisposable
+    {
+        private readonly RefFolderTreeHandle _tree;
+        void ReleaseRefFolderTree()
+        {
+            _tree.reset();
+        }
+
+        /// <summary>
+        /// Releases the tree and then disposes the handle; the finally block runs the disposal even
+        /// if the release throws.
+        /// </summary>
+        protected virtual void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    ReleaseRefFolderTree();
+                }
+                finally
+                {
+                    _tree.Dispose();
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}
