@@ -2,9 +2,83 @@ using System;
 
 namespace DBCoreWinWrapper
 {
+    public sealed partial class FavoriteAliasHandle : IDisposable
+    {
+        /// <summary>
+        /// Points to a native record whose first field holds the favourite alias object pointer.
+        /// </summary>
+        private unsafe void* pPtr;
+
+        internal unsafe FavoriteAliasHandle(void* record)
+        {
+            pPtr = record;
+        }
+
+        /// <summary>
+        /// A new record that shares the object of the given handle.
+        /// </summary>
+        internal unsafe FavoriteAliasHandle(FavoriteAliasHandle other)
+        {
+            pPtr = NativeBridge.CopyShared(other.pPtr);
+            GC.KeepAlive(other);
+        }
+
+        ~FavoriteAliasHandle()
+        {
+            Dispose(false);
+        }
+
+        public unsafe dbcore.DBEntityFavoriteAlias* op_MemberSelection()
+        {
+            // Valid only while this handle has not been disposed.
+            dbcore.DBEntityFavoriteAlias* result = *(dbcore.DBEntityFavoriteAlias**)pPtr;
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        /// <summary>
+        /// Frees this record; the object goes when its last record lets go.
+        /// </summary>
+        private unsafe void DestroyNative()
+        {
+            NativeBridge.DeleteShared(pPtr);
+            pPtr = null;
+        }
+
+        private void FinalizeNative() => DestroyNative();
+
+        private void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                DestroyNative();
+            }
+            else
+            {
+                FinalizeNative();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+
     public class DBFavoriteAliasWrapper : IDisposable
     {
         private readonly FavoriteAliasHandle _dbEntityFavoriteAlias;
+
+        /// <summary>
+        /// Makes the native favourite alias of the entity's type and holds it as the entity's
+        /// favourite.
+        /// </summary>
+        public unsafe DBFavoriteAliasWrapper(DBBaseEntity entity)
+        {
+            _dbEntityFavoriteAlias = new FavoriteAliasHandle(NativeBridge.MakeFavoriteAlias((dbcore.EntityType)entity.EntityType));
+            entity.FavoriteAlias = this;
+        }
 
         public unsafe DBEntityType EntityType
         {
@@ -61,6 +135,21 @@ namespace DBCoreWinWrapper
             Dispose(true);
             GC.SuppressFinalize(this);
         }
+    }
+
+    /// <summary>
+    /// The kinds of entity that can be held as favourites. The values match dbcore.EntityType's.
+    /// </summary>
+    public enum DBEntityType
+    {
+        Filter = 0,
+        SmartFilter = 1,
+        RefFolder = 2
+    };
+
+    internal static class DBEntityConverter
+    {
+        internal static DBEntityType ToDBEntityType(dbcore.EntityType entityType) => (DBEntityType)entityType;
     }
 
     /// <summary>

@@ -9,6 +9,27 @@ namespace DBCoreWinWrapper
         /// </summary>
         private unsafe std.Record07* pPtr;
 
+        internal unsafe ExivAttribHandle(std.Record07* record)
+        {
+            pPtr = record;
+        }
+
+        ~ExivAttribHandle()
+        {
+            Dispose(false);
+        }
+
+        /// <summary>
+        /// Frees this record; the object goes when its last record lets go.
+        /// </summary>
+        private unsafe void DestroyNative()
+        {
+            NativeBridge.DeleteShared(pPtr);
+            pPtr = null;
+        }
+
+        private void FinalizeNative() => DestroyNative();
+
         public unsafe dbcore.DBExivImgAttrib* op_MemberSelection()
         {
             // Reads the object pointer out of the record's first field; the result is valid only
@@ -52,6 +73,11 @@ namespace DBCoreWinWrapper
     public class DBExivImgAttribWrapper : IDisposable
     {
         internal readonly ExivAttribHandle _dbAttrib;
+
+        public unsafe DBExivImgAttribWrapper()
+        {
+            _dbAttrib = new ExivAttribHandle((std.Record07*)NativeBridge.Make());
+        }
 
         private void ReleaseAttrib()
         {

@@ -9,6 +9,27 @@ namespace DBCoreWinWrapper
         /// </summary>
         private unsafe std.Record09* pPtr;
 
+        internal unsafe FilterHandle(std.Record09* record)
+        {
+            pPtr = record;
+        }
+
+        ~FilterHandle()
+        {
+            Dispose(false);
+        }
+
+        /// <summary>
+        /// Frees this record; the object goes when its last record lets go.
+        /// </summary>
+        private unsafe void DestroyNative()
+        {
+            NativeBridge.DeleteShared(pPtr);
+            pPtr = null;
+        }
+
+        private void FinalizeNative() => DestroyNative();
+
         public unsafe dbcore.DBFilter* op_MemberSelection()
         {
             // Valid only while this handle is alive; the caller must not keep the raw pointer past
@@ -53,6 +74,12 @@ namespace DBCoreWinWrapper
     {
         internal readonly FilterHandle _dbFilter;
 
+        public unsafe DBFilterWrapper(long id)
+        {
+            _dbFilter = new FilterHandle((std.Record09*)NativeBridge.Make());
+            Id = id;
+        }
+
         private void ReleaseFilter()
         {
             _dbFilter.reset();
@@ -62,6 +89,8 @@ namespace DBCoreWinWrapper
         /// Fixed for this type, so no native call is needed, unlike the favourite alias.
         /// </summary>
         public override DBEntityType EntityType => DBEntityType.Filter;
+
+        public override long Id { get; internal set; }
 
         /// <summary>
         /// Clears the native reference first, then frees the handle; the finally block makes sure

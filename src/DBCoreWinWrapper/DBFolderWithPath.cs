@@ -9,6 +9,27 @@ namespace DBCoreWinWrapper
         /// </summary>
         private unsafe std.Record28* pPtr;
 
+        internal unsafe VolumeHandle(std.Record28* record)
+        {
+            pPtr = record;
+        }
+
+        ~VolumeHandle()
+        {
+            Dispose(false);
+        }
+
+        /// <summary>
+        /// Frees this record; the object goes when its last record lets go.
+        /// </summary>
+        private unsafe void DestroyNative()
+        {
+            NativeBridge.DeleteShared(pPtr);
+            pPtr = null;
+        }
+
+        private void FinalizeNative() => DestroyNative();
+
         public unsafe dbcore.DBVolume* op_MemberSelection()
         {
             // Returned pointer is only usable while this handle has not been disposed.
@@ -51,6 +72,11 @@ namespace DBCoreWinWrapper
     public class DBVolumeWrapper : IDisposable
     {
         internal readonly VolumeHandle volume;
+
+        public unsafe DBVolumeWrapper()
+        {
+            volume = new VolumeHandle((std.Record28*)NativeBridge.Make());
+        }
 
         void ReleaseVolume()
         {
@@ -123,6 +149,27 @@ namespace DBCoreWinWrapper
         /// </summary>
         private unsafe std.Record14* pPtr;
 
+        internal unsafe PathHandle(std.Record14* record)
+        {
+            pPtr = record;
+        }
+
+        ~PathHandle()
+        {
+            Dispose(false);
+        }
+
+        /// <summary>
+        /// Frees this record; the object goes when its last record lets go.
+        /// </summary>
+        private unsafe void DestroyNative()
+        {
+            NativeBridge.DeleteShared(pPtr);
+            pPtr = null;
+        }
+
+        private void FinalizeNative() => DestroyNative();
+
         public unsafe dbcore.DBPath* op_MemberSelection()
         {
             // Valid only while this handle has not been disposed.
@@ -164,6 +211,13 @@ namespace DBCoreWinWrapper
     public class DBPathWrapper : IDisposable
     {
         internal readonly PathHandle path;
+
+        public unsafe DBPathWrapper(OSPath osPath)
+        {
+            path = new PathHandle((std.Record14*)NativeBridge.Make());
+            Path = osPath;
+        }
+
         DBVolumeWrapper _volume = null;
         OSPath _osPath = null;
 

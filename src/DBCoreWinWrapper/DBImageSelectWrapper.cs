@@ -10,6 +10,27 @@ namespace DBCoreWinWrapper
         /// </summary>
         private unsafe std.Record13* pPtr;
 
+        internal unsafe ImageSelectQueryHandle(std.Record13* record)
+        {
+            pPtr = record;
+        }
+
+        ~ImageSelectQueryHandle()
+        {
+            Dispose(false);
+        }
+
+        /// <summary>
+        /// Frees this record; the object goes when its last record lets go.
+        /// </summary>
+        private unsafe void DestroyNative()
+        {
+            NativeBridge.DeleteShared(pPtr);
+            pPtr = null;
+        }
+
+        private void FinalizeNative() => DestroyNative();
+
         public unsafe dbcore.DBImgSelectQuery* op_MemberSelection()
         {
             dbcore.DBImgSelectQuery* result = *(dbcore.DBImgSelectQuery**)pPtr;
@@ -57,6 +78,11 @@ namespace DBCoreWinWrapper
     public class DBImageSelectWrapper : IDisposable
     {
         internal readonly ImageSelectQueryHandle DBQuery;
+
+        public unsafe DBImageSelectWrapper()
+        {
+            DBQuery = new ImageSelectQueryHandle((std.Record13*)NativeBridge.MakeImgSelectQuery());
+        }
 
         void ReleaseQuery()
         {

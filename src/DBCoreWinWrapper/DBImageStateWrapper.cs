@@ -9,6 +9,36 @@ namespace DBCoreWinWrapper
         /// </summary>
         private unsafe std.Record12* pPtr;
 
+        internal unsafe ImageHistoryHandle(std.Record12* record)
+        {
+            pPtr = record;
+        }
+
+        /// <summary>
+        /// A new record that shares the object of the given handle.
+        /// </summary>
+        internal unsafe ImageHistoryHandle(ImageHistoryHandle other)
+        {
+            pPtr = (std.Record12*)NativeBridge.CopyShared(other.pPtr);
+            GC.KeepAlive(other);
+        }
+
+        ~ImageHistoryHandle()
+        {
+            Dispose(false);
+        }
+
+        /// <summary>
+        /// Frees this record; the object goes when its last record lets go.
+        /// </summary>
+        private unsafe void DestroyNative()
+        {
+            NativeBridge.DeleteShared(pPtr);
+            pPtr = null;
+        }
+
+        private void FinalizeNative() => DestroyNative();
+
         public unsafe dbcore.DBImgHistoryState* op_MemberSelection()
         {
             // Valid only while this handle has not been disposed.
@@ -55,6 +85,20 @@ namespace DBCoreWinWrapper
             imageHistoryState.reset();
         }
         private readonly ImageHistoryHandle imageHistoryState;
+
+        public unsafe DBImageStateWrapper()
+        {
+            imageHistoryState = new ImageHistoryHandle((std.Record12*)NativeBridge.Make());
+        }
+
+        public virtual long Id { get; set; }
+        public virtual string Name { get; set; }
+        public virtual string Guid { get; set; }
+        public virtual string Data { get; set; }
+        public virtual string CropInfo { get; set; }
+        public virtual long ImageOrientation { get; set; }
+        public virtual string Hash { get; set; }
+        public virtual bool IsOriginal { get; set; }
 
         public virtual void GetImageHistoryState(ref ImageHistoryHandle historyState)
         {

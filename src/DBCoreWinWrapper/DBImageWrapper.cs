@@ -9,6 +9,36 @@ namespace DBCoreWinWrapper
         /// </summary>
         private unsafe std.Record11* pPtr;
 
+        internal unsafe ImageHandle(std.Record11* record)
+        {
+            pPtr = record;
+        }
+
+        /// <summary>
+        /// A new record that shares the object of the given handle.
+        /// </summary>
+        internal unsafe ImageHandle(ImageHandle other)
+        {
+            pPtr = (std.Record11*)NativeBridge.CopyShared(other.pPtr);
+            GC.KeepAlive(other);
+        }
+
+        ~ImageHandle()
+        {
+            Dispose(false);
+        }
+
+        /// <summary>
+        /// Frees this record; the object goes when its last record lets go.
+        /// </summary>
+        private unsafe void DestroyNative()
+        {
+            NativeBridge.DeleteShared(pPtr);
+            pPtr = null;
+        }
+
+        private void FinalizeNative() => DestroyNative();
+
         public unsafe dbcore.DBImage* op_MemberSelection()
         {
             // Valid only while this handle has not been disposed.
@@ -49,6 +79,12 @@ namespace DBCoreWinWrapper
     public class DBImageWrapper : IDBImageWrapper, IDisposable
     {
         private readonly ImageHandle _dbImage;
+
+        public unsafe DBImageWrapper()
+        {
+            _dbImage = new ImageHandle((std.Record11*)NativeBridge.Make());
+        }
+
         /// <summary>
         /// The attribute wrappers are only referenced here; disposing the image does not dispose
         /// them.
@@ -76,6 +112,17 @@ namespace DBCoreWinWrapper
         }
 
         public virtual long PathId { get; set; }
+
+        public virtual string Guid { get; set; }
+        public virtual string FileName { get; set; }
+        public virtual int Width { get; set; }
+        public virtual int Height { get; set; }
+        public virtual long FileSize { get; set; }
+        public virtual int ImportIndex { get; set; }
+        public virtual long ImportDate { get; set; }
+        public virtual long ModificationDate { get; set; }
+        public virtual long CreationDate { get; set; }
+        public virtual long Id { get; set; }
 
         public virtual void GetDBImagePtr(ref ImageHandle dbImage)
         {

@@ -9,6 +9,27 @@ namespace DBCoreWinWrapper
         /// </summary>
         private unsafe std.Record16* pPtr;
 
+        internal unsafe PreviewHandle(std.Record16* record)
+        {
+            pPtr = record;
+        }
+
+        ~PreviewHandle()
+        {
+            Dispose(false);
+        }
+
+        /// <summary>
+        /// Frees this record; the object goes when its last record lets go.
+        /// </summary>
+        private unsafe void DestroyNative()
+        {
+            NativeBridge.DeleteShared(pPtr);
+            pPtr = null;
+        }
+
+        private void FinalizeNative() => DestroyNative();
+
         public unsafe dbcore.DBPreview* op_MemberSelection()
         {
             // Valid only while this handle has not been disposed.
@@ -50,6 +71,11 @@ namespace DBCoreWinWrapper
     public class DBPreviewWrapper : IDisposable
     {
         internal readonly PreviewHandle _dbPreview;
+
+        public unsafe DBPreviewWrapper()
+        {
+            _dbPreview = new PreviewHandle((std.Record16*)NativeBridge.Make());
+        }
 
         void ReleasePreview()
         {

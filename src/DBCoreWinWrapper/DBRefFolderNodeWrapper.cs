@@ -9,6 +9,27 @@ namespace DBCoreWinWrapper
         /// </summary>
         private unsafe std.Record20* pPtr;
 
+        internal unsafe RefFolderNodeHandle(std.Record20* record)
+        {
+            pPtr = record;
+        }
+
+        ~RefFolderNodeHandle()
+        {
+            Dispose(false);
+        }
+
+        /// <summary>
+        /// Frees this record; the object goes when its last record lets go.
+        /// </summary>
+        private unsafe void DestroyNative()
+        {
+            NativeBridge.DeleteShared(pPtr);
+            pPtr = null;
+        }
+
+        private void FinalizeNative() => DestroyNative();
+
         public unsafe dbcore.DBRefFolderNode* op_MemberSelection()
         {
             // Valid only while this handle has not been disposed.
@@ -48,6 +69,11 @@ namespace DBCoreWinWrapper
     public class DBRefFolderNodeWrapper : IDisposable
     {
         private readonly RefFolderNodeHandle _dbRefFolderNode;
+
+        public unsafe DBRefFolderNodeWrapper()
+        {
+            _dbRefFolderNode = new RefFolderNodeHandle((std.Record20*)NativeBridge.Make());
+        }
 
         void ReleaseRefFolderNode()
         {

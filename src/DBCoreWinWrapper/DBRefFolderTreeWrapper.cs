@@ -9,6 +9,27 @@ namespace DBCoreWinWrapper
         /// </summary>
         private unsafe std.Record21* pPtr;
 
+        internal unsafe RefFolderTreeHandle(std.Record21* record)
+        {
+            pPtr = record;
+        }
+
+        ~RefFolderTreeHandle()
+        {
+            Dispose(false);
+        }
+
+        /// <summary>
+        /// Frees this record; the object goes when its last record lets go.
+        /// </summary>
+        private unsafe void DestroyNative()
+        {
+            NativeBridge.DeleteShared(pPtr);
+            pPtr = null;
+        }
+
+        private void FinalizeNative() => DestroyNative();
+
         public unsafe dbcore.DBRefFolderTree* op_MemberSelection()
         {
             // Valid only while this handle has not been disposed.
@@ -48,6 +69,12 @@ namespace DBCoreWinWrapper
     public class DBRefFolderTreeWrapper : IDisposable
     {
         private readonly RefFolderTreeHandle _tree;
+
+        public unsafe DBRefFolderTreeWrapper()
+        {
+            _tree = new RefFolderTreeHandle((std.Record21*)NativeBridge.Make());
+        }
+
         void ReleaseRefFolderTree()
         {
             _tree.reset();

@@ -9,6 +9,27 @@ namespace DBCoreWinWrapper
         /// </summary>
         private unsafe std.Record18* pPtr;
 
+        internal unsafe RefFolderHandle(std.Record18* record)
+        {
+            pPtr = record;
+        }
+
+        ~RefFolderHandle()
+        {
+            Dispose(false);
+        }
+
+        /// <summary>
+        /// Frees this record; the object goes when its last record lets go.
+        /// </summary>
+        private unsafe void DestroyNative()
+        {
+            NativeBridge.DeleteShared(pPtr);
+            pPtr = null;
+        }
+
+        private void FinalizeNative() => DestroyNative();
+
         public unsafe dbcore.DBRefFolder* op_MemberSelection()
         {
             // Valid only while this handle has not been disposed.
@@ -55,6 +76,12 @@ namespace DBCoreWinWrapper
         /// </summary>
         public readonly RefFolderHandle refFolder;
 
+        public unsafe DBRefFolderWrapper(long id)
+        {
+            refFolder = new RefFolderHandle((std.Record18*)NativeBridge.Make());
+            Id = id;
+        }
+
         DBPathWrapper _dbPath = null;
         long _parentId = 0;
 
@@ -68,6 +95,8 @@ namespace DBCoreWinWrapper
         }
 
         public override DBEntityType EntityType => DBEntityType.RefFolder;
+
+        public override long Id { get; internal set; }
 
 
         void ReleaseRefFolder()

@@ -9,6 +9,27 @@ namespace DBCoreWinWrapper
         /// </summary>
         private unsafe std.Record23* pPtr;
 
+        internal unsafe SmartFilterHandle(std.Record23* record)
+        {
+            pPtr = record;
+        }
+
+        ~SmartFilterHandle()
+        {
+            Dispose(false);
+        }
+
+        /// <summary>
+        /// Frees this record; the object goes when its last record lets go.
+        /// </summary>
+        private unsafe void DestroyNative()
+        {
+            NativeBridge.DeleteShared(pPtr);
+            pPtr = null;
+        }
+
+        private void FinalizeNative() => DestroyNative();
+
         public unsafe dbcore.DBSmartFilter* op_MemberSelection()
         {
             // Valid only while this handle has not been disposed.
@@ -51,6 +72,12 @@ namespace DBCoreWinWrapper
     {
 
         internal readonly SmartFilterHandle smartFilter;
+
+        public unsafe DBSmartFilterWrapper(long id)
+        {
+            smartFilter = new SmartFilterHandle((std.Record23*)NativeBridge.Make());
+            Id = id;
+        }
         
         void ReleaseSmartFilter()
         {
@@ -61,6 +88,8 @@ namespace DBCoreWinWrapper
         /// Fixed for this type, so no native call is needed.
         /// </summary>
         public override DBEntityType EntityType => DBEntityType.SmartFilter;
+
+        public override long Id { get; internal set; }
 
         /// <summary>
         /// Releases the smart filter and then disposes the handle; the finally block runs the

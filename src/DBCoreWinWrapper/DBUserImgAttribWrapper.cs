@@ -9,6 +9,36 @@ namespace DBCoreWinWrapper
         /// </summary>
         private unsafe std.Record26* pPtr;
 
+        internal unsafe UserImgAttribHandle(std.Record26* record)
+        {
+            pPtr = record;
+        }
+
+        /// <summary>
+        /// A new record that shares the object of the given handle.
+        /// </summary>
+        internal unsafe UserImgAttribHandle(UserImgAttribHandle other)
+        {
+            pPtr = (std.Record26*)NativeBridge.CopyShared(other.pPtr);
+            GC.KeepAlive(other);
+        }
+
+        ~UserImgAttribHandle()
+        {
+            Dispose(false);
+        }
+
+        /// <summary>
+        /// Frees this record; the object goes when its last record lets go.
+        /// </summary>
+        private unsafe void DestroyNative()
+        {
+            NativeBridge.DeleteShared(pPtr);
+            pPtr = null;
+        }
+
+        private void FinalizeNative() => DestroyNative();
+
         public unsafe dbcore.DBUserImgAttrib* op_MemberSelection()
         {
             // Valid only while this handle has not been disposed.
@@ -50,10 +80,28 @@ namespace DBCoreWinWrapper
     {
         private readonly UserImgAttribHandle _dbAttrib;
 
+        public unsafe DBUserImgAttribWrapper(long imageId)
+        {
+            _dbAttrib = new UserImgAttribHandle((std.Record26*)NativeBridge.Make());
+            ImageId = imageId;
+        }
+
         void ReleaseAttrib()
         {
             _dbAttrib.reset();
         }
+
+        public virtual bool Trash { get; set; }
+        public virtual int Marker { get; set; }
+        public virtual int Color { get; set; }
+        public virtual int Rating { get; set; }
+        public virtual long EditDate { get; set; }
+        public virtual long TrashedDate { get; set; }
+        public virtual bool Opened { get; set; }
+        public virtual bool IsLost { get; set; }
+        public virtual int TutorialId { get; set; }
+        public virtual long ImageId { get; }
+        public virtual string OriginalPath { get; set; }
 
         public virtual void GetDBAttribPtr(ref UserImgAttribHandle dbAttrib)
         {
@@ -100,6 +148,31 @@ namespace DBCoreWinWrapper
         public virtual DBClauseWrapper InterfaceSelectMax(UserAttributeColumnNameEnum columnNameEnum)
         {
             return SelectMax(columnNameEnum);
+        }
+
+        public DBClauseWrapper GetClause(UserAttributeColumnNameEnum columnName)
+        {
+            return Select(columnName, null);
+        }
+
+        public DBClauseWrapper SelectMin(UserAttributeColumnNameEnum columnNameEnum)
+        {
+            return Select(columnNameEnum, "MIN");
+        }
+
+        public DBClauseWrapper SelectMax(UserAttributeColumnNameEnum columnNameEnum)
+        {
+            return Select(columnNameEnum, "MAX");
+        }
+
+        /// <summary>
+        /// The native clause that selects the column of this attribute, or the named aggregate of it.
+        /// </summary>
+        unsafe DBClauseWrapper Select(UserAttributeColumnNameEnum columnName, string aggregate)
+        {
+            DBClauseWrapper clause = new DBClauseWrapper(NativeBridge.SelectUserAttribute(_dbAttrib.op_MemberSelection(), columnName, aggregate));
+            GC.KeepAlive(this);
+            return clause;
         }
 
         /// <summary>

@@ -27,6 +27,28 @@ internal struct __std_type_info_data
     private long storage;
 };
 
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 44)]
+[System.Runtime.CompilerServices.NativeCppClass]
+[System.Runtime.CompilerServices.UnsafeValueType]
+internal struct _Cvtvec
+{
+    private int storage;
+};
+
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 16)]
+[System.Runtime.CompilerServices.NativeCppClass]
+internal struct _EXCEPTION_POINTERS
+{
+    private long storage;
+};
+
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
+[System.Runtime.CompilerServices.NativeCppClass]
+internal struct _Mbstatet
+{
+    private int storage;
+};
+
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
 [System.Runtime.CompilerServices.NativeCppClass]
 internal struct _iobuf
@@ -394,6 +416,13 @@ namespace Localization
     {
         private long storage;
     };
+
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
+    [System.Runtime.CompilerServices.NativeCppClass]
+    internal struct Progress
+    {
+        private long storage;
+    };
 };
 
 
@@ -716,6 +745,434 @@ namespace dbcore
     {
         private long storage;
     };
+
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
+    [NativeCppClass]
+    internal struct token_node
+    {
+        private long storage;
+    };
+
+    /// <summary>
+    /// Public because IAttributeValue, a public interface, hands it across.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    public struct TVariant
+    {
+        private long storage;
+    };
+
+    /// <summary>
+    /// The kind of entity a favourite alias stands for. Its values match DBEntityType's.
+    /// </summary>
+    internal enum EntityType
+    {
+        Filter = 0,
+        SmartFilter = 1,
+        RefFolder = 2
+    };
+
+    internal enum rel_operator
+    {
+    };
+
+    internal enum EOpenResult
+    {
+    };
+
+    internal enum ApplicationID
+    {
+    };
+};
+
+namespace std
+{
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Layouts of the C++ standard library types that the native entry points take. The records are
+    /// shared pointers: the object pointer first, then its use count. The managed side passes all
+    /// of these by pointer only. A record is public where a handle's public GetPointer returns it.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct Record02
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct Record04
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct Record06
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    public struct Record07
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    public struct Record09
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    public struct Record11
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    public struct Record12
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    public struct Record13
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    public struct Record14
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct Record15
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    public struct Record16
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    public struct Record18
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct Record20
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct Record21
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct Record22
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    public struct Record23
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    public struct Record26
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    public struct Record28
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct Record29
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct Record32
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct Record37
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct Record46
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct Record48
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct Record49
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct Record50
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct Record51
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct Record52
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct Record53
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct Record54
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct Record55
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct Record56
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct Record57
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct Record58
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct Record59
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct Record61
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct Record62
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct Record63
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct Record64
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 32)]
+    [NativeCppClass]
+    internal struct Element
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct StringView
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 32)]
+    [NativeCppClass]
+    internal struct StringBuffer
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct StreamBuffer
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct KeyBlock
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct FolderKey
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct FormatHandle
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct PathHandle
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct MappingList
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct OwnerHandle
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct _Locinfo
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct _Ref_count_base
+    {
+        private long storage;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    internal struct locale
+    {
+        private long storage;
+
+        [StructLayout(LayoutKind.Sequential, Size = 16)]
+        [NativeCppClass]
+        internal struct _Locimp
+        {
+            private long storage;
+        };
+
+        [StructLayout(LayoutKind.Sequential, Size = 16)]
+        [NativeCppClass]
+        internal struct facet
+        {
+            private long storage;
+        };
+
+        [StructLayout(LayoutKind.Sequential, Size = 8)]
+        [NativeCppClass]
+        internal struct id
+        {
+            private long storage;
+        };
+    };
 };
 
 namespace DBCoreWinWrapper
@@ -968,6 +1425,13 @@ namespace DBCoreWinWrapper
             [param: MarshalAs(UnmanagedType.U1)]
             set;
         }
+    };
+
+    /// <summary>
+    /// An image's metadata as a folder tree node lists it.
+    /// </summary>
+    public class ImageMetadata
+    {
     };
 
     /// <summary>
