@@ -793,8 +793,9 @@ namespace std
 
     /// <summary>
     /// Layouts of the C++ standard library types that the native entry points take. The records are
-    /// shared pointers: the object pointer first, then its use count. The managed side passes all
-    /// of these by pointer only. A record is public where a handle's public GetPointer returns it.
+    /// shared pointers: the object pointer first, then a pointer to its use count. The managed side
+    /// passes all of these by pointer only. A record is public where a handle's public GetPointer
+    /// returns it.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     [NativeCppClass]
