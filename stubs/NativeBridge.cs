@@ -84,12 +84,13 @@ internal static unsafe class NativeBridge
     }
 
     /// <summary>
-    /// Lets go of the object; the last record to do so frees it. An empty record stays empty.
+    /// Lets go of the object; the last record to do so frees it. An empty record stays empty, and
+    /// a disposed handle, which hands no record, changes nothing.
     /// </summary>
     internal static void ResetShared(void* from)
     {
         void** record = (void**)from;
-        if (record[0] == null)
+        if (record == null || record[0] == null)
         {
             return;
         }

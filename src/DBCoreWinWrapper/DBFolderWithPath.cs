@@ -120,11 +120,11 @@ namespace DBCoreWinWrapper
 
         /// <summary>
         /// Returns null when the path is null, and an empty string when the path ends in a
-        /// separator.
+        /// separator. A backslash separates on every system, as the path is a Windows one.
         /// </summary>
         public string GetFileName()
         {
-            return System.IO.Path.GetFileName(_windowsPath);
+            return System.IO.Path.GetFileName(_windowsPath?.Replace('\\', System.IO.Path.DirectorySeparatorChar));
         }
         public OSPath(string path)
         {

@@ -82,11 +82,12 @@ public unsafe class HandleTests
     }
 
     [Fact]
-    public void DisposeReleasesEachWrappersObject()
+    public void DisposeReleasesEachWrappersObjectAndASecondDisposeDoesNothing()
     {
         var wrappers = MakeWrappers();
         foreach (var (wrapper, _) in wrappers)
         {
+            wrapper.Dispose();
             wrapper.Dispose();
         }
 

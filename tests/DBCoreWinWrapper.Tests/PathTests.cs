@@ -4,9 +4,10 @@ using Xunit;
 public class PathTests
 {
     [Fact]
-    public void FileNameOfAPathANullPathAndADirectoryPath()
+    public void FileNameOfAPathAWindowsPathANullPathAndADirectoryPath()
     {
         Assert.Equal("IMG_0001.jpg", new OSPath("/photos/2026/IMG_0001.jpg").GetFileName());
+        Assert.Equal("IMG_0001.jpg", new OSPath(@"C:\Photos\2026\IMG_0001.jpg").GetFileName());
         Assert.Null(new OSPath(null).GetFileName());
         Assert.Equal("", new OSPath("/photos/2026/").GetFileName());
     }
