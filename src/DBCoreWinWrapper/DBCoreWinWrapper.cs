@@ -96,16 +96,9 @@ namespace DBCoreWinWrapper
         /// <summary>スマートフィルタ、基本フィルタ、参照フォルダの情報を返す</summary>
         internal void get_FavoriteAlias(ref FavoriteAliasHandle favoriteAliasPtr)
         {
-            try
-            {
-                // The caller receives a new handle built from this one and must dispose it
-                // separately; disposing this wrapper disposes only its own handle.
-                favoriteAliasPtr = new FavoriteAliasHandle(_dbEntityFavoriteAlias);
-
-            }
-            finally
-            {
-            }
+            // The caller receives a new handle built from this one and must dispose it
+            // separately; disposing this wrapper disposes only its own handle.
+            favoriteAliasPtr = new FavoriteAliasHandle(_dbEntityFavoriteAlias);
         }
 
         public void EmptyHook()
@@ -120,13 +113,7 @@ namespace DBCoreWinWrapper
         {
             if (disposing)
             {
-                try
-                {
-                }
-                finally
-                {
-                    _dbEntityFavoriteAlias.Dispose();
-                }
+                _dbEntityFavoriteAlias.Dispose();
             }
         }
 

@@ -102,15 +102,9 @@ namespace DBCoreWinWrapper
 
         public virtual void GetImageHistoryState(ref ImageHistoryHandle historyState)
         {
-            try
-            {
-                // The caller receives a new handle built from this one and must dispose it
-                // separately.
-                historyState = new ImageHistoryHandle(imageHistoryState);
-            }
-            finally
-            {
-            }
+            // The caller receives a new handle built from this one and must dispose it
+            // separately.
+            historyState = new ImageHistoryHandle(imageHistoryState);
         }
 
         /// <summary>

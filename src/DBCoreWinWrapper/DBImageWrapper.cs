@@ -126,14 +126,8 @@ namespace DBCoreWinWrapper
 
         public virtual void GetDBImagePtr(ref ImageHandle dbImage)
         {
-            try
-            {
-                // The caller owns the returned handle and must dispose it.
-                dbImage = new ImageHandle(_dbImage);
-            }
-            finally
-            {
-            }
+            // The caller owns the returned handle and must dispose it.
+            dbImage = new ImageHandle(_dbImage);
         }
 
         /// <summary>

@@ -105,15 +105,9 @@ namespace DBCoreWinWrapper
 
         public virtual void GetDBAttribPtr(ref UserImgAttribHandle dbAttrib)
         {
-            try
-            {
-                // The caller receives a new handle built from this one and must dispose it
-                // separately.
-                dbAttrib = new UserImgAttribHandle(_dbAttrib);
-            }
-            finally
-            {
-            }
+            // The caller receives a new handle built from this one and must dispose it
+            // separately.
+            dbAttrib = new UserImgAttribHandle(_dbAttrib);
         }
 
         /// <summary>
