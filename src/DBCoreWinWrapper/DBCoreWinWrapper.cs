@@ -94,7 +94,7 @@ namespace DBCoreWinWrapper
         }
 
         /// <summary>スマートフィルタ、基本フィルタ、参照フォルダの情報を返す</summary>
-        internal void get_FavoriteAlias(ref FavoriteAliasHandle favoriteAliasPtr)
+        internal void GetFavoriteAlias(ref FavoriteAliasHandle favoriteAliasPtr)
         {
             // The caller receives a new handle built from this one and must dispose it
             // separately; disposing this wrapper disposes only its own handle.

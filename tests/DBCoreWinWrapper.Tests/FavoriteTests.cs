@@ -17,7 +17,7 @@ public unsafe class FavoriteTests
             Assert.Equal(expected[i], alias.EntityType);
 
             FavoriteAliasHandle held = null;
-            alias.get_FavoriteAlias(ref held);
+            alias.GetFavoriteAlias(ref held);
             alias.Dispose();
             Assert.Equal(expected[i], DBEntityConverter.ToDBEntityType(NativeBridge.GetEntityType(held.op_MemberSelection())));
             held.Dispose();
