@@ -1276,10 +1276,10 @@ namespace DBCoreWinWrapper
         ItemType Value { get; set; }
 
         /// <summary>
-        /// Fills the native variant that p0 points to and returns a pointer. The caller owns p0 and
-        /// must keep it valid for as long as the result is used.
+        /// Fills the native variant that variant points to and returns a pointer. The caller owns
+        /// variant and must keep it valid for as long as the result is used.
         /// </summary>
-        unsafe dbcore.TVariant* GetTVariantValue(dbcore.TVariant* p0);
+        unsafe dbcore.TVariant* GetTVariantValue(dbcore.TVariant* variant);
     };
 
     public interface IDBImageStateData
@@ -1325,10 +1325,10 @@ namespace DBCoreWinWrapper
         }
 
         /// <summary>
-        /// p0 is passed by ref so the implementation can write the native handle back into the
-        /// caller's variable.
+        /// historyState is passed by ref so the implementation can write the native handle back into
+        /// the caller's variable.
         /// </summary>
-        void GetImageHistoryState(ref ImageHistoryHandle p0);
+        void GetImageHistoryState(ref ImageHistoryHandle historyState);
     };
 
     public interface IDBImageWrapper
@@ -1348,10 +1348,10 @@ namespace DBCoreWinWrapper
         long PathId { get; set; }
 
         /// <summary>
-        /// This writes the native image handle into p0. Only use it while the wrapper that produced
-        /// it is still alive.
+        /// This writes the native image handle into dbImage. Only use it while the wrapper that
+        /// produced it is still alive.
         /// </summary>
-        void GetDBImagePtr(ref ImageHandle p0);
+        void GetDBImagePtr(ref ImageHandle dbImage);
     };
 
     public interface IDBUserImgAttribWrapper
@@ -1394,7 +1394,7 @@ namespace DBCoreWinWrapper
         long ImageId { get; }
         string OriginalPath { get; set; }
 
-        void GetDBAttribPtr(ref UserImgAttribHandle p0);
+        void GetDBAttribPtr(ref UserImgAttribHandle dbAttrib);
         /// <summary>
         /// These clause builders are keyed by the same column enum, so its numbers must match the
         /// native columns.
