@@ -1,8 +1,8 @@
 // Stand-in for the native database core. The Windows build runs that core inside its own image
-// (src/Module1.cs lists its entry points); it cannot be had here, so this small managed replacement
-// does the work that the wrappers call on it. A native object is a managed object behind a
-// GCHandle, its pointer the handle's value; each record is a shared pointer to it in unmanaged
-// memory.
+// (src/NativeMethods.cs lists its entry points); it cannot be had here, so this small managed
+// replacement does the work that the wrappers call on it. A native object is a managed object
+// behind a GCHandle, its pointer the handle's value; each record is a shared pointer to it in
+// unmanaged memory.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;

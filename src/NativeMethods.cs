@@ -8,7 +8,7 @@ using System.Security;
 /// entries bind by name, and the ones with only a PreserveSig MethodImpl have their bodies resolved
 /// inside the image itself.
 /// </summary>
-internal unsafe class Module1
+internal unsafe class NativeMethods
 {
     /// <summary>
     /// EncodePointer and DecodePointer are the Windows pair that hides a stored function or data
