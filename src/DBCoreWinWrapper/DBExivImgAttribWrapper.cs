@@ -49,7 +49,7 @@ namespace DBCoreWinWrapper
         /// An explicit dispose destroys the native record; the finalizer path uses the finalize
         /// routine instead.
         /// </summary>
-        protected void Dispose(bool disposing)
+        private void Dispose(bool disposing)
         {
             if (disposing)
             {

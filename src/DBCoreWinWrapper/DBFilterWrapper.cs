@@ -49,7 +49,7 @@ namespace DBCoreWinWrapper
         /// Explicit disposal destroys the native record; finalization takes the separate finalize
         /// path.
         /// </summary>
-        protected void Dispose(bool disposing)
+        private void Dispose(bool disposing)
         {
             if (disposing)
             {

@@ -52,7 +52,7 @@ namespace DBCoreWinWrapper
         /// <summary>
         /// Explicit disposal destroys the native record; the finalizer path finalizes it instead.
         /// </summary>
-        protected void Dispose(bool disposing)
+        private void Dispose(bool disposing)
         {
             if (disposing)
             {
